@@ -1,0 +1,11 @@
+using System;
+using Boo.Lang.Runtime;
+/// <summary>
+/// Two menu choices, Menu and Instr; nothing shown here uses them.
+/// </summary>
+[Serializable]
+internal enum ControlMenu
+{
+    Menu, 
+    Instr
+}

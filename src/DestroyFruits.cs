@@ -1,0 +1,19 @@
+using UnityEngine;
+using System.Collections;
+
+[System.Serializable]
+public class DestroyFruits : MonoBehaviour
+{
+    public void OnTriggerEnter(Collider col)
+    {
+        // Only colliders tagged "Arrow" start the coroutine; other hits are ignored.
+        if (col.tag == "Arrow")
+            StartCoroutine(Hide());
+    }
+
+    public IEnumerator Hide()
+    {
+        // Waits zero seconds, so the coroutine finishes within a frame or so.
+        yield return new WaitForSeconds(0);
+    }
+}
