@@ -75,12 +75,11 @@ public class AdminPanel : MonoBehaviour {
 		outletNumber = string.Empty;
 		mrName = string.Empty;
 		srName = string.Empty;
-		// Hour comes from the 24-hour clock while the AM/PM label comes from "tt", so 14:30 shows
-		// 14 with PM.
-		InTimeHH = timeIn.Hour;
+		// The hour is the 12-hour one that goes with the AM/PM label from "tt": 14:30 shows 2 PM.
+		InTimeHH = (timeIn.Hour+11)%12+1;
 		InTimeMM = timeIn.Minute;
 		InTimeTT = timeIn.ToString("tt");
-		OutTimeHH = timeOut.Hour;
+		OutTimeHH = (timeOut.Hour+11)%12+1;
 		OutTimeMM = timeOut.Minute;
 		OutTimeTT = timeOut.ToString("tt");
 		DeviceNo = string.Empty;
@@ -104,7 +103,7 @@ public class AdminPanel : MonoBehaviour {
 		//---------Vertual Comboxbox---------------------------------------
 		if(GUI.Button(new Rect(442,199,270,28),cityComboText,style)){	// ----> Position of CityComboBox
 		ddlId = 2;
-		ddlPos = new Rect(444,230,268,(city.Length*29));	//Positin of CityComboBoxList
+		ddlPos = new Rect(444,230,268,(city.Length*31));	//Positin of CityComboBoxList
 		ddlMode = true;
 		}
 		// The open city list covers these three fields, so they are skipped while ddlId is 2 to
@@ -182,17 +181,17 @@ public class AdminPanel : MonoBehaviour {
 			case 1:
 			break;
 			case 2:
-				// The view is capped at 150 units high, and the list content is city.Length*29
+				// The view is capped at 150 units high, and the list content is city.Length*31
 				// high, so longer lists scroll.
 				scrollViewVect = GUI.BeginScrollView(new Rect(pos.x,pos.y,pos.width,150),scrollViewVect,new Rect(pos.x,pos.y,pos.width-16,pos.height));
 				GUI.BeginGroup(new Rect(pos.x,pos.y,pos.width,pos.height),ddlStyle);
 				
-				// Rows step by 31 units while the content height allows 29 per city, so the last
-				// rows can fall beyond the scroll area.
 				for(i=0; i<city.Length; i++){
 					if(GUI.Button(new Rect(0,i*31,pos.width,30),city[i],itemStyle)){
 							cityComboText = city[i];
 						ddlMode = false;
+						GUI.EndGroup();
+						GUI.EndScrollView();
 						return 0;
 					}
 				}
@@ -205,6 +204,7 @@ public class AdminPanel : MonoBehaviour {
 					if(GUI.Button(new Rect(0,i*31,pos.width,30),tt[i],itemStyle)){
 						InTimeTT = tt[i];
 						ddlMode = false;
+						GUI.EndGroup();
 						return 0;
 					}
 				}
@@ -216,6 +216,7 @@ public class AdminPanel : MonoBehaviour {
 					if(GUI.Button(new Rect(0,i*31,pos.width,30),tt[i],itemStyle)){
 						OutTimeTT = tt[i];
 						ddlMode = false;
+						GUI.EndGroup();
 						return 0;
 					}
 				}

@@ -19,9 +19,8 @@ public class BasicMovement : MonoBehaviour {
 		// second and horizontal drift is x units per second.
 		float s = y*3*Time.deltaTime;
 		transform.position += new Vector3(x*Time.deltaTime,0,2*Time.deltaTime);
-		// The clamp runs before the growth step, so scale can pass Max or Min by one frame's step
-		// before the next frame pulls it back.
-		transform.localScale = new Vector3(Mathf.Clamp(transform.localScale.x, Min, Max), Mathf.Clamp(transform.localScale.y, Min, Max), Mathf.Clamp(transform.localScale.z, Min, Max));
+		// The clamp runs after the growth step, so scale stays within Min and Max.
 		transform.localScale+= new Vector3(s, s, s);
+		transform.localScale = new Vector3(Mathf.Clamp(transform.localScale.x, Min, Max), Mathf.Clamp(transform.localScale.y, Min, Max), Mathf.Clamp(transform.localScale.z, Min, Max));
 	}
 }

@@ -13,7 +13,8 @@ public class DestroyFruits : MonoBehaviour
 
     public IEnumerator Hide()
     {
-        // Waits zero seconds, so the coroutine finishes within a frame or so.
+        // Waits zero seconds, then hides the fruit in the next frame.
         yield return new WaitForSeconds(0);
+        gameObject.renderer.active = false;
     }
 }

@@ -1,0 +1,27 @@
+using UnityEngine;
+
+// Placeholder screen in the shape of Stats: its image and a Back hotspot to the home menu.
+public class LeaderBoard : MonoBehaviour {
+	
+	public Texture2D leaderBoardScreen;
+	
+	private Rect back=  new Rect(30,672,199,68);
+	
+	public void  Start (){
+		
+		Screen.sleepTimeout= 0;
+		((GameStart)GetComponent(typeof(GameStart))).enabled= false;
+		((Stats)GetComponent(typeof(Stats))).enabled= false;
+		((Shop)GetComponent(typeof(Shop))).enabled= false;
+		((Setting)GetComponent(typeof(Setting))).enabled= false;
+	}
+	
+	public void  OnGUI (){
+		GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, new Vector3(1.0f * Screen.width / 1024, 1.0f * Screen.height / 768, 1));
+		GUI.DrawTexture(new Rect(0,0,1024,768),leaderBoardScreen, ScaleMode.StretchToFill );
+		if (GUI.Button(back,GUIContent.none, GUIStyle.none )){
+			enabled= false;
+			((GameStart)GetComponent(typeof(GameStart))).enabled= true;
+		}
+	}
+}
