@@ -21,6 +21,7 @@ namespace UnityEngine
 		public static string Level { get; internal set; }
 
 		internal static readonly List<GameObject> scene = new List<GameObject>();
+		static readonly List<MonoBehaviour> behaviours = new List<MonoBehaviour>();
 		internal static bool live;	// the scene has had its first frame
 		static readonly List<(IEnumerator body, float resume, int frame)> routines = new List<(IEnumerator, float, int)>();
 		static int frames;
@@ -47,13 +48,15 @@ namespace UnityEngine
 		{
 			scene.Clear();
 			scene.AddRange(objects);
+			behaviours.Clear();
+			behaviours.AddRange(objects.SelectMany(o => o.components.OfType<MonoBehaviour>()));
 			routines.Clear();
 			Drawn.Clear();
 			Logged.Clear();
 			Level = null;
 			live = false;
 			GUI.focus = null;
-			foreach (var behaviour in Behaviours())
+			foreach (var behaviour in behaviours)
 				foreach (var field in behaviour.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
 				{
 					var value = field.GetValue(behaviour);
@@ -92,9 +95,9 @@ namespace UnityEngine
 		{
 			live = true;
 			Time.deltaTime = Step * Time.timeScale;
-			foreach (var behaviour in Behaviours())
+			foreach (var behaviour in behaviours)
 				behaviour.Sync();
-			foreach (var behaviour in Behaviours())
+			foreach (var behaviour in behaviours)
 				if (behaviour.enabled && !behaviour.started)
 				{
 					behaviour.started = true;
@@ -121,7 +124,7 @@ namespace UnityEngine
 
 		static void OnGUI(InputEvent input)
 		{
-			foreach (var behaviour in Behaviours())
+			foreach (var behaviour in behaviours)
 				if (behaviour.enabled)
 				{
 					GUI.current = input;
@@ -134,12 +137,10 @@ namespace UnityEngine
 
 		static void Each(string message)
 		{
-			foreach (var behaviour in Behaviours())
+			foreach (var behaviour in behaviours)
 				if (behaviour.enabled)
 					behaviour.Call(message);
 		}
-
-		static List<MonoBehaviour> Behaviours() => scene.SelectMany(o => o.components.OfType<MonoBehaviour>()).ToList();
 
 		/// <summary>Runs the coroutine to its next yield; it resumes in a later frame, after its wait.</summary>
 		internal static void StartCoroutine(IEnumerator body)

@@ -70,12 +70,15 @@ namespace UnityEngine
 			clips.Clear();
 		}
 
-		/// <summary>The rect as it lies on the screen, cut to the groups and scroll views open round it.</summary>
-		static Rect Visible(Rect r)
+		/// <summary>The rect moved by the innermost open group or scroll view, before clipping.</summary>
+		static Rect Placed(Rect r)
 		{
-			var (origin, clip) = clips[clips.Count - 1];
-			return matrix.Apply(new Rect(r.x + origin.x, r.y + origin.y, r.width, r.height).Clip(clip));
+			var origin = clips[clips.Count - 1].origin;
+			return new Rect(r.x + origin.x, r.y + origin.y, r.width, r.height);
 		}
+
+		/// <summary>The rect as it lies on the screen, cut to the groups and scroll views open round it.</summary>
+		static Rect Visible(Rect r) => matrix.Apply(Placed(r).Clip(clips[clips.Count - 1].clip));
 
 		static bool Takes(InputEvent.Kind kind, Rect shown)
 		{
@@ -128,9 +131,8 @@ namespace UnityEngine
 
 		public static void BeginGroup(Rect position, GUIStyle style)
 		{
-			var (origin, clip) = clips[clips.Count - 1];
-			var box = new Rect(position.x + origin.x, position.y + origin.y, position.width, position.height);
-			clips.Add((new Vector2(box.x, box.y), box.Clip(clip)));
+			var box = Placed(position);
+			clips.Add((new Vector2(box.x, box.y), box.Clip(clips[clips.Count - 1].clip)));
 		}
 
 		public static void EndGroup() => clips.RemoveAt(clips.Count - 1);
@@ -138,11 +140,11 @@ namespace UnityEngine
 		/// <summary>A scroll over the view moves it, within its content.</summary>
 		public static Vector2 BeginScrollView(Rect position, Vector2 scrollPosition, Rect viewRect)
 		{
-			var (origin, clip) = clips[clips.Count - 1];
-			var box = new Rect(position.x + origin.x, position.y + origin.y, position.width, position.height).Clip(clip);
+			var placed = Placed(position);
+			var box = placed.Clip(clips[clips.Count - 1].clip);
 			if (Takes(InputEvent.Kind.Scroll, matrix.Apply(box)))
 				scrollPosition.y = Mathf.Clamp(scrollPosition.y + current.delta, 0, Math.Max(0, viewRect.height - position.height));
-			clips.Add((new Vector2(origin.x + position.x - scrollPosition.x - viewRect.x, origin.y + position.y - scrollPosition.y - viewRect.y), box));
+			clips.Add((new Vector2(placed.x - scrollPosition.x - viewRect.x, placed.y - scrollPosition.y - viewRect.y), box));
 			return scrollPosition;
 		}
 
