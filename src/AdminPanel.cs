@@ -144,6 +144,7 @@ public class AdminPanel : MonoBehaviour {
 				ddlMode = true;
 			}
 		}
+		if(ddlId != 2)
 		DeviceNo = GUI.TextField(new Rect(442,234,381,28),DeviceNo,style);					// ----> Position of Device No;
 		if(GUI.Button(new Rect(829,81,130,34),GUIContent.none,GUIStyle.none)){
 			
@@ -157,10 +158,10 @@ public class AdminPanel : MonoBehaviour {
 		}
 		if(validating){
 			
-			// The pivot scales the screen centre by the screen-to-design ratio again, because
-			// GUI.matrix is already scaled when this runs.
-			GUIUtility.RotateAroundPivot(pbarAng,new Vector2(((Screen.width/2)*(Screen.width/1024f)),((Screen.height/2)*(Screen.height/768f))));
-			GUI.DrawTexture(new Rect(Screen.width/2-25,Screen.height/2-25,50,50),progressbar,ScaleMode.StretchToFill);
+			// The spinner is centred in design units; its pivot is that centre scaled to screen
+			// pixels, because the rotation applies after GUI.matrix.
+			GUIUtility.RotateAroundPivot(pbarAng,new Vector2(((1024/2)*(Screen.width/1024f)),((768/2)*(Screen.height/768f))));
+			GUI.DrawTexture(new Rect(1024/2-25,768/2-25,50,50),progressbar,ScaleMode.StretchToFill);
 			// The angle grows only when OnGUI runs, so the spin speed follows the GUI event rate,
 			// not time.
 			pbarAng += 2.5f;

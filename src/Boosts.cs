@@ -18,7 +18,7 @@ public class Boosts : MonoBehaviour
     public void Start()
     {
         // Zero keeps the screen from dimming while this menu is open.
-        Screen.sleepTimeout = 0;
+        Screen.sleepTimeout = SleepTimeout.NeverSleep;
         GetComponent<GameStart>().enabled = false;
         GetComponent<LeaderBoard>().enabled = false;
         GetComponent<Stats>().enabled = false;

@@ -78,10 +78,10 @@ public class GameManager : MonoBehaviour
 		GUI.DrawTexture(new Rect(0,0,64,64),brickText,ScaleMode.StretchToFill ); // bg display
 		if(gameOver)
 		{
-		// These offsets use raw Screen size while drawing inside the 1024x768 scaled matrix.
-		GUI.DrawTexture(new Rect((Screen.width-gameOverwt)/2,(Screen.height-gameOverht)/2,gameOverwt,gameOverht),overText,ScaleMode.StretchToFill ); // alert for gameover
+		// The panel is centred in the 1024x768 design space that the matrix scales.
+		GUI.DrawTexture(new Rect((1024-gameOverwt)/2,(768-gameOverht)/2,gameOverwt,gameOverht),overText,ScaleMode.StretchToFill ); // alert for gameover
 		
-		if(GUI.Button(new Rect((Screen.width-gameOverwt)/2,(Screen.height-gameOverht)/2,gameOverwt,gameOverht),GUIContent.none,GUIStyle.none))
+		if(GUI.Button(new Rect((1024-gameOverwt)/2,(768-gameOverht)/2,gameOverwt,gameOverht),GUIContent.none,GUIStyle.none))
 		{
 		}
 		}
@@ -91,6 +91,7 @@ public class GameManager : MonoBehaviour
 			if(GUI.Button(new Rect(0,600,300,150),ResetTexture,style))
 			{
 				score=0;
+				gameOver=false;
 				// Restarting the clock and zeroing score together begins a fresh round after the
 				// boat is lost.
 				timer=Time.time;

@@ -19,8 +19,8 @@ public class GameStart : MonoBehaviour {
 	
 	// Use this for initialization
 	void Start () {
-		// A value of 0 equals SleepTimeout.NeverSleep, so the screen stays on at the kiosk.
-		Screen.sleepTimeout = 0;
+		// SleepTimeout.NeverSleep keeps the screen on at the kiosk.
+		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 		
 		// The sub-screens start off, so only the home menu draws until a button hands control to
 		// one of them.

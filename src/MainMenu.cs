@@ -49,6 +49,6 @@ public class MainMenu : MonoBehaviour {
 			break;
 		}
 		if(loading)
-			GUI.DrawTexture(new Rect((Screen.width/2)+260,(Screen.height/2)+250,160,100),loadingText,ScaleMode.StretchToFill);
+			GUI.DrawTexture(new Rect((1024/2)+260,(768/2)+250,160,100),loadingText,ScaleMode.StretchToFill);
 	 }
 }

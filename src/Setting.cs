@@ -9,7 +9,7 @@ public class Setting : MonoBehaviour {
 	
 	public void  Start (){
 		
-		Screen.sleepTimeout= 0;
+		Screen.sleepTimeout= SleepTimeout.NeverSleep;
 		((GameStart)GetComponent(typeof(GameStart))).enabled= false;
 		((Stats)GetComponent(typeof(Stats))).enabled= false;
 		((Shop)GetComponent(typeof(Shop))).enabled= false;

@@ -26,7 +26,7 @@ public class Shop : MonoBehaviour {
 	// the following code executes upon the start of the shop screen
 	public void  Start () {
 		//prevents the device from going to sleep
-		Screen.sleepTimeout= 0;
+		Screen.sleepTimeout= SleepTimeout.NeverSleep;
 		//turns off the start menu script
 		((GameStart)GetComponent(typeof(GameStart))).enabled= false;
 		//turns off the leaderboard script

@@ -20,7 +20,7 @@ public class Stats : MonoBehaviour {
 	
 	public void  Start (){
 		
-		Screen.sleepTimeout= 0;
+		Screen.sleepTimeout= SleepTimeout.NeverSleep;
 		((GameStart)GetComponent(typeof(GameStart))).enabled= false;
 		((LeaderBoard)GetComponent(typeof(LeaderBoard))).enabled= false;
 		((Shop)GetComponent(typeof(Shop))).enabled= false;

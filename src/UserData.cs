@@ -173,10 +173,10 @@ public class UserData : MonoBehaviour
 			// validation-rotation of progressbar
 		if(validating)
 		{
-			// The pivot uses screen size times the scale factor while the texture Rect uses raw
-			// screen size, all under the scaled matrix.
-			GUIUtility.RotateAroundPivot(pbarAng,new Vector2(Screen.width/2*(Screen.width/1024.0f) , Screen.height/2*(Screen.height/768.0f))); // get pivot from center
-			GUI.DrawTexture(new Rect(Screen.width/2-25,Screen.height/2-25,50,50),progressbar,ScaleMode.StretchToFill );  // for reversed rotation pbarAngle=-pbarAngle;
+			// The texture Rect is centred in design units and the pivot is that centre in screen
+			// pixels, as the rotation applies after the scaled matrix.
+			GUIUtility.RotateAroundPivot(pbarAng,new Vector2(1024/2*(Screen.width/1024.0f) , 768/2*(Screen.height/768.0f))); // get pivot from center
+			GUI.DrawTexture(new Rect(1024/2-25,768/2-25,50,50),progressbar,ScaleMode.StretchToFill );  // for reversed rotation pbarAngle=-pbarAngle;
 			pbarAng+=2.5f;
 		}
 		

@@ -226,8 +226,8 @@ public class UserExperiance : MonoBehaviour
 		// rotation of progressbar
 		if(validating)
 		{
-			GUIUtility.RotateAroundPivot(pbarAng,new Vector2(Screen.width/2*(Screen.width/1024.0f) , Screen.height/2*(Screen.height/768.0f))); // get pivot from center
-			GUI.DrawTexture(new Rect(Screen.width/2-25,Screen.height/2-25,50,50),progressbar,ScaleMode.ScaleToFit );  // for reversed rotation pbarAngle=-pbarAngle;
+			GUIUtility.RotateAroundPivot(pbarAng,new Vector2(1024/2*(Screen.width/1024.0f) , 768/2*(Screen.height/768.0f))); // get pivot from center
+			GUI.DrawTexture(new Rect(1024/2-25,768/2-25,50,50),progressbar,ScaleMode.ScaleToFit );  // for reversed rotation pbarAngle=-pbarAngle;
 			pbarAng+=2.5f;
 		}
 		

@@ -20,7 +20,7 @@ public class World : MonoBehaviour {
      private Rect fb= new Rect(924,672,62,68);
 	
 	public void  Start (){
-		Screen.sleepTimeout= 0;
+		Screen.sleepTimeout= SleepTimeout.NeverSleep;
 		
 		((LeaderBoard)GetComponent(typeof(LeaderBoard))).enabled= false;
 		((Stats)GetComponent(typeof(Stats))).enabled= false;

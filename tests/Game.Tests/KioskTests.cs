@@ -125,6 +125,7 @@ public class KioskTests
 	public void HomeMenuHotspotsOpenTheirScreensAndPlayAsksForTheRound()
 	{
 		var kiosk = Kiosk(typeof(GameStart));
+		Assert.Equal(SleepTimeout.NeverSleep, Screen.sleepTimeout);
 		foreach (var (x, screen) in new (float, Type)[] { (100, typeof(Shop)), (400, typeof(LeaderBoard)), (680, typeof(Stats)), (900, typeof(Setting)) })
 		{
 			Engine.Click(x, 700);
@@ -146,6 +147,7 @@ public class KioskTests
 			Engine.Click(x, 700);
 			Engine.Frame();
 			Assert.Equal("texture " + texture + " 0,0 1024x768", Engine.Drawn[0]);
+			Assert.Equal(SleepTimeout.NeverSleep, Screen.sleepTimeout);
 		}
 		Assert.True(kiosk.Of<GameStart>().enabled);
 	}
@@ -160,6 +162,7 @@ public class KioskTests
 		Engine.Click(x, 700);
 		Engine.Frame();
 		Assert.Equal(new[] { "texture " + texture + " 0,0 1024x768", "button 30,672 199x68" }, Engine.Drawn);
+		Assert.Equal(SleepTimeout.NeverSleep, Screen.sleepTimeout);
 		Engine.Click(100, 700);
 		Assert.True(kiosk.Of<GameStart>().enabled);
 		Shows("texture homeScreen 0,0 1024x768");

@@ -32,6 +32,7 @@ public class PlayTests
 		Engine.Logged.Clear();
 		Engine.Frame();
 		Assert.Equal("60", round.Of<GameManager>().timertext);
+		Shows("texture timerTextures[6] 928,23 32x32");
 		Assert.Empty(Engine.Logged);
 	}
 
