@@ -17,7 +17,7 @@ public class Boosts : MonoBehaviour
 
     public void Start()
     {
-        // Zero keeps the screen from dimming while this menu is open.
+        // SleepTimeout.NeverSleep keeps the screen from dimming while this menu is open.
         Screen.sleepTimeout = SleepTimeout.NeverSleep;
         GetComponent<GameStart>().enabled = false;
         GetComponent<LeaderBoard>().enabled = false;
