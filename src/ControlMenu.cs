@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 /// <summary>
 /// Two menu choices, Menu and Instr; nothing shown here uses them.
 /// </summary>

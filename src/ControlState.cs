@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 /// <summary>
 /// Three states, Agree0 to Agree2; nothing shown here uses them.
 /// </summary>

@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Boo.Lang.Runtime;
 /// <summary>
 /// Unity behaviour whose lifecycle methods all have empty bodies, so it does nothing.
 /// </summary>
