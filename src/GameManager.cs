@@ -106,18 +106,18 @@ public class GameManager : MonoBehaviour
 	// takes position and array of texture to display
 	public virtual void PrintText(string str, Vector2 pos, Texture2D[] texture)
 	{
-		char[] count = str.ToCharArray();
+		char[] digits = str.ToCharArray();
 		Vector2 loc=pos;
 		float textureX=0;
 		float textureY=0;
 		Rect eachNumber;
 		
-		// Display each character of count at specified position
-		for(int i=0; i<=count.Length-1; i++)
+		// Display each character of digits at specified position
+		for(int i=0; i<=digits.Length-1; i++)
 		{
 			// Each character must be a digit 0-9 that indexes a texture; a minus sign from a
 			// negative value makes int.Parse throw.
-			int index = int.Parse(""+count[i]);
+			int index = int.Parse(""+digits[i]);
 			// Each digit is drawn above and to the left of loc, so pos marks its bottom-right
 			// corner.
 			textureX =  loc.x - texture[index].width*sizeScale;

@@ -43,7 +43,7 @@ public class UserExperiance : MonoBehaviour
 	/// One label list is shared by all three groups; the two-option smoke group reads only its
 	/// first two labels.
 	/// </summary>
-	private string[] arr = new string[] {"Exellent","Very Good","Good","Average","Not Good"};
+	private string[] rateLabels = new string[] {"Exellent","Very Good","Good","Average","Not Good"};
 	
 	private int ismoke=2;
 	private int irate=2;
@@ -61,7 +61,7 @@ public class UserExperiance : MonoBehaviour
 	{
 		validating=false;
 		// "none" is the unanswered marker that Validate looks for, so it must differ from every
-		// label in arr.
+		// label in rateLabels.
 		ratePack="none";
 		rateExp="none";
 		phrase=phrasearr[0];
@@ -102,14 +102,14 @@ public class UserExperiance : MonoBehaviour
 			smoke[1]=null;
 			// Setting one texture and nulling the other makes these buttons act as a single-choice
 			// group.
-			ismoke=0; rateSmoke=arr[ismoke];
+			ismoke=0; rateSmoke=rateLabels[ismoke];
 		}
 		posSmoke.x=520;
 		if(GUI.Button(posSmoke,smoke[1],style))
 		{
 			smoke[0]=null;
 			smoke[1]=checkmark;
-			ismoke=1; rateSmoke=arr[ismoke];
+			ismoke=1; rateSmoke=rateLabels[ismoke];
 		}
 		
 		// rate fro packing
@@ -121,7 +121,7 @@ public class UserExperiance : MonoBehaviour
 			rate[2]=null;
 			rate[3]=null;
 			rate[4]=null;
-			irate=0; ratePack=arr[irate];
+			irate=0; ratePack=rateLabels[irate];
 		}
 			posRate.y+=posRate.height+6;
 		if(GUI.Button(posRate,rate[1],style))
@@ -131,7 +131,7 @@ public class UserExperiance : MonoBehaviour
 			rate[2]=null;
 			rate[3]=null;
 			rate[4]=null;
-			irate=1; ratePack=arr[irate];
+			irate=1; ratePack=rateLabels[irate];
 		}
 			posRate.y+=posRate.height+6;
 		if(GUI.Button(posRate,rate[2],style))
@@ -141,7 +141,7 @@ public class UserExperiance : MonoBehaviour
 			rate[2]=checkmark;
 			rate[3]=null;
 			rate[4]=null;
-			irate=2; ratePack=arr[irate];
+			irate=2; ratePack=rateLabels[irate];
 		}
 			posRate.y+=posRate.height+6;
 		if(GUI.Button(posRate,rate[3],style))
@@ -151,7 +151,7 @@ public class UserExperiance : MonoBehaviour
 			rate[2]=null;
 			rate[3]=checkmark;
 			rate[4]=null;
-			irate=3; ratePack=arr[irate];
+			irate=3; ratePack=rateLabels[irate];
 		}
 			posRate.y+=posRate.height+6;
 		if(GUI.Button(posRate,rate[4],style))
@@ -161,7 +161,7 @@ public class UserExperiance : MonoBehaviour
 			rate[2]=null;
 			rate[3]=null;
 			rate[4]=checkmark;
-			irate=4; ratePack=arr[irate];
+			irate=4; ratePack=rateLabels[irate];
 		}
 		
 		//exp regarding overall experiance
@@ -173,7 +173,7 @@ public class UserExperiance : MonoBehaviour
 			expe[2]=null;
 			expe[3]=null;
 			expe[4]=null;
-			iexpe=0; rateExp=arr[iexpe];
+			iexpe=0; rateExp=rateLabels[iexpe];
 		}
 			posExp.y+=posExp.height+6;
 		if(GUI.Button(posExp,expe[1],style))
@@ -183,7 +183,7 @@ public class UserExperiance : MonoBehaviour
 			expe[2]=null;
 			expe[3]=null;
 			expe[4]=null;
-			iexpe=1; rateExp=arr[iexpe];
+			iexpe=1; rateExp=rateLabels[iexpe];
 		}
 			posExp.y+=posExp.height+6;
 		if(GUI.Button(posExp,expe[2],style))
@@ -193,7 +193,7 @@ public class UserExperiance : MonoBehaviour
 			expe[2]=checkmark;
 			expe[3]=null;
 			expe[4]=null;
-			iexpe=2; rateExp=arr[iexpe];
+			iexpe=2; rateExp=rateLabels[iexpe];
 		}
 			posExp.y+=posExp.height+6;
 		if(GUI.Button(posExp,expe[3],style))
@@ -203,7 +203,7 @@ public class UserExperiance : MonoBehaviour
 			expe[2]=null;
 			expe[3]=checkmark;
 			expe[4]=null;
-			iexpe=3; rateExp=arr[iexpe];
+			iexpe=3; rateExp=rateLabels[iexpe];
 		}
 			posExp.y+=posExp.height+6;
 		if(GUI.Button(posExp,expe[4],style))
@@ -213,7 +213,7 @@ public class UserExperiance : MonoBehaviour
 			expe[2]=null;
 			expe[3]=null;
 			expe[4]=checkmark;
-			iexpe=4; rateExp=arr[iexpe];
+			iexpe=4; rateExp=rateLabels[iexpe];
 		}
 		
 		// submit button
