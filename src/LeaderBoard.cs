@@ -10,10 +10,10 @@ public class LeaderBoard : MonoBehaviour {
 	public void  Start (){
 		
 		Screen.sleepTimeout= SleepTimeout.NeverSleep;
-		((GameStart)GetComponent(typeof(GameStart))).enabled= false;
-		((Stats)GetComponent(typeof(Stats))).enabled= false;
-		((Shop)GetComponent(typeof(Shop))).enabled= false;
-		((Setting)GetComponent(typeof(Setting))).enabled= false;
+		GetComponent<GameStart>().enabled= false;
+		GetComponent<Stats>().enabled= false;
+		GetComponent<Shop>().enabled= false;
+		GetComponent<Setting>().enabled= false;
 	}
 	
 	public void  OnGUI (){
@@ -21,7 +21,7 @@ public class LeaderBoard : MonoBehaviour {
 		GUI.DrawTexture(new Rect(0,0,1024,768),leaderBoardScreen, ScaleMode.StretchToFill );
 		if (GUI.Button(back,GUIContent.none, GUIStyle.none )){
 			enabled= false;
-			((GameStart)GetComponent(typeof(GameStart))).enabled= true;
+			GetComponent<GameStart>().enabled= true;
 		}
 	}
 }

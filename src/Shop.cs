@@ -28,17 +28,17 @@ public class Shop : MonoBehaviour {
 		//prevents the device from going to sleep
 		Screen.sleepTimeout= SleepTimeout.NeverSleep;
 		//turns off the start menu script
-		((GameStart)GetComponent(typeof(GameStart))).enabled= false;
+		GetComponent<GameStart>().enabled= false;
 		//turns off the leaderboard script
-		((LeaderBoard)GetComponent(typeof(LeaderBoard))).enabled= false;
+		GetComponent<LeaderBoard>().enabled= false;
 		//turns off the stats script
-		((Stats)GetComponent(typeof(Stats))).enabled= false;
+		GetComponent<Stats>().enabled= false;
 		//turns off the setting script
-		((Setting)GetComponent(typeof(Setting))).enabled= false;
+		GetComponent<Setting>().enabled= false;
 		//turns off the boosts script
-		((Boosts)GetComponent(typeof(Boosts))).enabled= false;
+		GetComponent<Boosts>().enabled= false;
 		//turns off the world script
-		((World)GetComponent(typeof(World))).enabled= false;
+		GetComponent<World>().enabled= false;
 	}
 	
 	//executes the drawing of the gui and everything else in this script
@@ -53,17 +53,17 @@ public class Shop : MonoBehaviour {
 			// This script is disabled before the next screen is enabled, so only one screen's
 			// OnGUI draws and takes clicks.
 			enabled= false;
-			((GameStart)GetComponent(typeof(GameStart))).enabled= true;
+			GetComponent<GameStart>().enabled= true;
 		}
 		//defaults the button rectangles to buttons and when triggered turns of this game script and activity the World script
 		if (GUI.Button(world,GUIContent.none, GUIStyle.none )){
 			enabled= false;
-			((World)GetComponent(typeof(World))).enabled= true;
+			GetComponent<World>().enabled= true;
 		}
 		//defaults the button rectangles to buttons and when triggered turns of this game script and activity the Boosts script
 		if (GUI.Button(boosts,GUIContent.none, GUIStyle.none )){
 			enabled= false;
-			((Boosts)GetComponent(typeof(Boosts))).enabled= true;
+			GetComponent<Boosts>().enabled= true;
 		}
 	
 		

@@ -21,10 +21,10 @@ public class Stats : MonoBehaviour {
 	public void  Start (){
 		
 		Screen.sleepTimeout= SleepTimeout.NeverSleep;
-		((GameStart)GetComponent(typeof(GameStart))).enabled= false;
-		((LeaderBoard)GetComponent(typeof(LeaderBoard))).enabled= false;
-		((Shop)GetComponent(typeof(Shop))).enabled= false;
-		((Setting)GetComponent(typeof(Setting))).enabled= false;
+		GetComponent<GameStart>().enabled= false;
+		GetComponent<LeaderBoard>().enabled= false;
+		GetComponent<Shop>().enabled= false;
+		GetComponent<Setting>().enabled= false;
 	}
 	
 	public void  OnGUI (){
@@ -35,7 +35,7 @@ public class Stats : MonoBehaviour {
 		if (GUI.Button(back,GUIContent.none, GUIStyle.none )){
 			// Disable first so this screen stops drawing once the start screen takes over.
 			enabled= false;
-			((GameStart)GetComponent(typeof(GameStart))).enabled= true;
+			GetComponent<GameStart>().enabled= true;
 		}
 		
 		

@@ -22,11 +22,11 @@ public class World : MonoBehaviour {
 	public void  Start (){
 		Screen.sleepTimeout= SleepTimeout.NeverSleep;
 		
-		((LeaderBoard)GetComponent(typeof(LeaderBoard))).enabled= false;
-		((Stats)GetComponent(typeof(Stats))).enabled= false;
-		((Setting)GetComponent(typeof(Setting))).enabled= false;
-		((Shop)GetComponent(typeof(Shop))).enabled= false;
-		((Boosts)GetComponent(typeof(Boosts))).enabled= false;
+		GetComponent<LeaderBoard>().enabled= false;
+		GetComponent<Stats>().enabled= false;
+		GetComponent<Setting>().enabled= false;
+		GetComponent<Shop>().enabled= false;
+		GetComponent<Boosts>().enabled= false;
 		
 	}
 	
@@ -38,16 +38,16 @@ public class World : MonoBehaviour {
 		// fires at most one of them.
 		if (GUI.Button(back,GUIContent.none, GUIStyle.none )){
 			enabled= false;
-			((GameStart)GetComponent(typeof(GameStart))).enabled= true;
+			GetComponent<GameStart>().enabled= true;
 		}
 		if (GUI.Button(boosts,GUIContent.none, GUIStyle.none )){
 			enabled= false;
-			((Boosts)GetComponent(typeof(Boosts))).enabled= true;
+			GetComponent<Boosts>().enabled= true;
 		}
 		// The rolls hotspot opens the Shop screen.
 		if (GUI.Button(rolls,GUIContent.none, GUIStyle.none )){
 			enabled= false;
-			((Shop)GetComponent(typeof(Shop))).enabled= true;
+			GetComponent<Shop>().enabled= true;
 		}
 		
 	}
