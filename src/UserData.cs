@@ -131,7 +131,7 @@ public class UserData : MonoBehaviour
 		
 
 		// Age has no "Select" entry, so it always holds one of the two ranges and is never empty.
-		if(GUI.Button(posAgeCombo,age.ToString(),style))
+		if(GUI.Button(posAgeCombo,age,style))
 		{
 			ddlId=2;
 			ddlPos=posAgeCombo;
