@@ -53,7 +53,6 @@ namespace UnityEngine
 		public string tag => gameObject.tag;
 
 		public T GetComponent<T>() => gameObject.components.OfType<T>().FirstOrDefault();
-		public Component GetComponent(Type type) => gameObject.components.FirstOrDefault(type.IsInstanceOfType);
 	}
 
 	public class Transform : Component

@@ -126,10 +126,10 @@ public class KioskTests
 	{
 		var kiosk = Kiosk(typeof(GameStart));
 		Assert.Equal(SleepTimeout.NeverSleep, Screen.sleepTimeout);
-		foreach (var (x, screen) in new (float, Type)[] { (100, typeof(Shop)), (400, typeof(LeaderBoard)), (680, typeof(Stats)), (900, typeof(Setting)) })
+		foreach (var (x, screen) in new (float, MonoBehaviour)[] { (100, kiosk.Of<Shop>()), (400, kiosk.Of<LeaderBoard>()), (680, kiosk.Of<Stats>()), (900, kiosk.Of<Setting>()) })
 		{
 			Engine.Click(x, 700);
-			Assert.True(((MonoBehaviour)kiosk.transform.GetComponent(screen)).enabled);
+			Assert.True(screen.enabled);
 			Assert.False(kiosk.Of<GameStart>().enabled);
 			Engine.Click(100, 700);
 		}
